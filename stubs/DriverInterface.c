@@ -1,22 +1,22 @@
 /* Stand-in for DriverInterface.dll and its board. */
-static int port, dropped, para[8] = { 1, 10, 6 };
+static int open, dropped, para[8] = { 1, 10, 6 };
 
 #define PARA new_addr, col_num, row_num, BreakCurrent, ShortCurrent, MaxRoundTime, max_release_time, use_485
 
 int EF_OpenDev(int comid, int baudrate)
 {
-	return (port = comid > 0 && baudrate > 0) - 1;
+	return (open = comid > 0 && baudrate > 0) - 1;
 }
 
 int EF_CloseDev()
 {
-	return port = 0;
+	return open = 0;
 }
 
 int EF_GetIrChkState(int sid, int *state)
 {
 	*state = sid == dropped;
-	return port && sid > 0 && sid <= para[1] * para[2] ? 0 : -1;
+	return open && sid > 0 && sid <= para[1] * para[2] ? 0 : -1;
 }
 
 int EF_DoTransforUseDropChk(int sid, int type, int use_drop_chk, int *fault)
@@ -35,7 +35,7 @@ int EF_DoTransfor(int sid, int *reterr)
 int EF_HandShake(int sid, int *ver)
 {
 	*ver = 1;
-	return port - 1;
+	return open - 1;
 }
 
 int EF_Slot_Poll(unsigned char sid, short *current, int *pe)
@@ -47,7 +47,7 @@ int EF_Slot_Poll(unsigned char sid, short *current, int *pe)
 int EF_Slot_ReadPara(int ori_addr, int *new_addr, int *col_num, int *row_num, int *BreakCurrent,
 	int *ShortCurrent, int *MaxRoundTime, int *max_release_time, int *use_485)
 {
-	int *out[] = { PARA }, ret = port && ori_addr == para[0] ? 0 : -1;
+	int *out[] = { PARA }, ret = open && ori_addr == para[0] ? 0 : -1;
 	for (int i = 0; i < 8 && !ret; i++)
 		*out[i] = para[i];
 	return ret;
@@ -56,7 +56,7 @@ int EF_Slot_ReadPara(int ori_addr, int *new_addr, int *col_num, int *row_num, in
 int EF_Slot_SetPara(int ori_addr, int new_addr, int col_num, int row_num, int BreakCurrent,
 	int ShortCurrent, int MaxRoundTime, int max_release_time, int use_485)
 {
-	int in[] = { PARA }, ret = port && ori_addr == para[0] ? 0 : -1;
+	int in[] = { PARA }, ret = open && ori_addr == para[0] ? 0 : -1;
 	for (int i = 0; i < 8 && !ret; i++)
 		para[i] = in[i];
 	return ret;
@@ -64,7 +64,7 @@ int EF_Slot_SetPara(int ori_addr, int new_addr, int col_num, int row_num, int Br
 
 int EF_SetRelayState(int sid, int rid, int state)
 {
-	return port - 1;
+	return open - 1;
 }
 
 void EF_SetTextHand(int hwnd)
